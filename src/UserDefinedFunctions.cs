@@ -13,6 +13,11 @@ public class UserDefinedFunctions
     [Microsoft.SqlServer.Server.SqlFunction(FillRowMethodName = "FillRow", TableDefinition = "coln1 NVARCHAR(4000)")]
     public static IEnumerable ParseString(string str)
     {
+        // A NULL argument gives no rows.
+        if (str == null)
+        {
+            return new string[0];
+        }
         // Empty pieces stay, so "a,,b" gives three rows with an empty middle one.
         return str.Split(',');
     }

@@ -38,6 +38,7 @@ public class Tests
 			rows.Add(coln1);
 		}
 		Assert.Equal(new[] { "a", "", "b" }, rows);
+		Assert.Empty(UserDefinedFunctions.ParseString(null));
 	}
 
 	[Fact]
